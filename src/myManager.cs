@@ -27,12 +27,13 @@ public class myManager : MonoBehaviour{
     }
 
     public void Click(GameObject gameObject){
+        // Once the panel shows a result the game is over, so no square takes a mark.
+        if (panel.activeSelf){return;}
         // The mark is written before the turn flips, so the label gets the mover's symbol; Change
         // then checks the board with the new mark in place.
         gameObject.transform.GetChild(0).GetComponent<Text>().text=now.ToString();
         Change();
-        // Disabling the button stops the same square being marked twice; the other squares stay
-        // clickable after a win, since only the panel is shown.
+        // Disabling the button stops the same square being marked twice.
         gameObject.transform.GetComponent<Button>().interactable=false;
     }
 

@@ -38,7 +38,7 @@ public class GameTests{
 
     [Theory]
     [InlineData("03142", "Player One: X\nWin")]
-    [InlineData("408162", "Player Two: O\nWin")]
+    [InlineData("4081627", "Player Two: O\nWin")]
     [InlineData("012435768", "Draw")]
     public void EndShowsThePanel(string squares, string result){
         Play(squares);
